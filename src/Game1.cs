@@ -170,7 +170,7 @@ namespace MightyMower
             graphics.IsFullScreen = true;
             graphics.ApplyChanges();
 
-            graphics.MinimumPixelShaderProfile = ShaderProfile.PS_2_0;
+            graphics.GraphicsProfile = GraphicsProfile.Reach;
 
             bloom = new BloomComponent(this);
             Components.Add(bloom);
@@ -284,7 +284,7 @@ namespace MightyMower
             TEXbloodParticle = Content.Load<Texture2D>("Textures\\BloodParticle");
             TEXflowerParticle = Content.Load<Texture2D>("Textures\\FlowerParticle");
 
-            titleVideo = Content.Load<Video>("Menu\\TitleLogo");
+            titleVideo = new Video(Content.Load<Texture2D>("Menu\\TitleLogo"));
 
             // Rocks
             TEXrock1 = Content.Load<Texture2D>("Textures\\Rock1");
@@ -1833,7 +1833,7 @@ namespace MightyMower
             {
                 // Zombies already mowed are drawn before the mowers so they appear under them.
                 // Live zombies are drawn after, on top.
-                spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.SaveState);
+                spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
                 spriteBatch.Draw(TEXgrassBase, new Rectangle(0, 0, screenWidth, screenHeight), Color.White);
 
                 foreach (Grass grass in myGrassList)
@@ -1942,11 +1942,11 @@ namespace MightyMower
                     if (manager.winner == 0)
                     {
                         spriteBatch.Draw(TXTwork, new Vector2(150, 100), manager.redText);
-                        spriteBatch.DrawString(spriteFont1, "" + player1.mowed, new Vector2(335, 100), new Color(0, 0, 0, manager.redText.A));
+                        spriteBatch.DrawString(spriteFont1, "" + player1.mowed, new Vector2(335, 100), new Color((byte) 0, (byte) 0, (byte) 0, manager.redText.A));
                         spriteBatch.DrawString(spriteFont1, "" + player1.mowed, new Vector2(330, 95), manager.redText);
 
                         spriteBatch.Draw(TXTwork, new Vector2(860, 100), manager.blueText);
-                        spriteBatch.DrawString(spriteFont1, "" + player2.mowed, new Vector2(1045, 100), new Color(0, 0, 0, manager.blueText.A));
+                        spriteBatch.DrawString(spriteFont1, "" + player2.mowed, new Vector2(1045, 100), new Color((byte) 0, (byte) 0, (byte) 0, manager.blueText.A));
                         spriteBatch.DrawString(spriteFont1, "" + player2.mowed, new Vector2(1040, 95), manager.blueText);
 
                     }
@@ -1969,7 +1969,7 @@ namespace MightyMower
                     if (manager.GameState != "LevelStart")
                     {
                         spriteBatch.Draw(TXTgrass, new Vector2(screenWidth / 2 - 50, screenHeight - 100), null, manager.grassText, 0, new Vector2(95, 25), 1f, SpriteEffects.None, 0f);
-                        spriteBatch.DrawString(spriteFont1, "" + manager.grassRemaining, new Vector2(screenWidth / 2 + 75, screenHeight - 125), new Color(0, 0, 0, manager.grassText.A));
+                        spriteBatch.DrawString(spriteFont1, "" + manager.grassRemaining, new Vector2(screenWidth / 2 + 75, screenHeight - 125), new Color((byte) 0, (byte) 0, (byte) 0, manager.grassText.A));
                         spriteBatch.DrawString(spriteFont1, "" + manager.grassRemaining, new Vector2(screenWidth / 2 + 70, screenHeight - 130), manager.grassText);
                     }
                 }
@@ -2000,7 +2000,7 @@ namespace MightyMower
             spriteBatch.Begin();
             // The curtain is drawn last in its own batch so it fades over every screen, including
             // the pause text's background.
-            spriteBatch.Draw(TEXcurtain, new Rectangle(0, 0, screenWidth, screenHeight), new Color(0, 0, 0, manager.curtainColor.A));
+            spriteBatch.Draw(TEXcurtain, new Rectangle(0, 0, screenWidth, screenHeight), new Color((byte) 0, (byte) 0, (byte) 0, manager.curtainColor.A));
 
             if (manager.gamePaused == true)
             {
