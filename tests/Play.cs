@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Reflection;
 using System.Threading;
+using Microsoft.Xna.Framework.Input;
 using MightyMower;
 using Xunit;
 
@@ -25,9 +26,11 @@ namespace Tests
         }
 
         public Game1 game;
+        Keys[] held = new Keys[0];
 
         public Play()
         {
+            MightyMower.GamePad.keyboard = () => new KeyboardState(held);
             Do(() =>
             {
                 game = new Game1();
@@ -53,11 +56,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Steps frames; only the last is drawn, as drawing on a software renderer is slow and
-        /// Draw changes no state.
+        /// Steps frames with these keys held (the pad stand-in reads them); only the last frame is
+        /// drawn, as drawing on a software renderer is slow and Draw changes no state.
         /// </summary>
-        public void Step(int frames = 1)
+        public void Step(int frames = 1, params Keys[] keys)
         {
+            held = keys;
             Do(() =>
             {
                 for (int i = 1; i < frames; i++)
@@ -67,6 +71,25 @@ namespace Tests
                 }
                 game.RunOneFrame();
             });
+        }
+
+        /// <summary>From the logo to Options, player 1 joining on pad One, player 2 on pad Two.</summary>
+        public void Join(int players)
+        {
+            Step(750);
+            Step(1, Keys.Enter);
+            Step(1, players == 2 ? Keys.Tab : Keys.Space);
+            Step(80);
+        }
+
+        /// <summary>From Options, starts the chosen level and game type and runs the countdown.</summary>
+        public void Begin(int level, int gameType)
+        {
+            manager.level = level;
+            manager.gameType = gameType;
+            Step(1, Keys.Up);
+            Step(1, Keys.Space);
+            Step(252);
         }
 
         /// <summary>A private field of Game1.</summary>
