@@ -438,29 +438,34 @@ namespace MightyMower
             if (manager.GameState == "Menu")
             {
                 #region Exit Game
-                // Back on any of the four pads quits, but only after padThreshold frames in the
-                // menu. This keeps a Back press that returned here from also exiting.
+                // Back on any of the four pads opens the thank-you screen, but only after
+                // padThreshold frames in the menu. This keeps a Back press that returned here from
+                // also leaving.
                 manager.padTimer += 1;
                 if (manager.padTimer >= manager.padThreshold)
                 {
                     if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
                     {
-                        this.Exit();
+                        manager.curtainColor.A = 255;
+                        manager.GameState = "GameOver";
                     }
 
                     if (GamePad.GetState(PlayerIndex.Two).Buttons.Back == ButtonState.Pressed)
                     {
-                        this.Exit();
+                        manager.curtainColor.A = 255;
+                        manager.GameState = "GameOver";
                     }
 
                     if (GamePad.GetState(PlayerIndex.Three).Buttons.Back == ButtonState.Pressed)
                     {
-                        this.Exit();
+                        manager.curtainColor.A = 255;
+                        manager.GameState = "GameOver";
                     }
 
                     if (GamePad.GetState(PlayerIndex.Four).Buttons.Back == ButtonState.Pressed)
                     {
-                        this.Exit();
+                        manager.curtainColor.A = 255;
+                        manager.GameState = "GameOver";
                     }
                 }
                 #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Reflection;
 using System.Threading;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using MightyMower;
 using Xunit;
@@ -96,6 +97,16 @@ namespace Tests
         public T Get<T>(string name)
         {
             return (T) typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game);
+        }
+
+        /// <summary>Whether the game has been told to exit (MonoGame's platform then ends its loop).</summary>
+        public bool Exiting
+        {
+            get
+            {
+                object platform = typeof(Game).GetField("Platform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game);
+                return (int) platform.GetType().GetField("_isExiting", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(platform) > 0;
+            }
         }
 
         public Manager manager
