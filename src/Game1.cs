@@ -2056,6 +2056,9 @@ namespace MightyMower
             myZombieDeleteList.Clear();
             myZombieList.Clear();
 
+            myMineDeleteList.Clear();
+            myMineList.Clear();
+
             manager.levelRocks = 0;
             manager.grassRemaining = 0;
             manager.levelGrass = 0;

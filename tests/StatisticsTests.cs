@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework.Input;
+using MightyMower;
+using Xunit;
+
+namespace Tests
+{
+    public class StatisticsTests
+    {
+        /// <summary>Plays level 1 and wins it as the given level; A on the statistics screen.</summary>
+        static void WinAndPressA(Play play, int level)
+        {
+            play.Join(1);
+            play.Begin(1, 1);
+            play.manager.level = level;
+            play.manager.levelGrass = play.manager.levelFlowers;
+            play.Step();
+            Assert.Equal("Statistics", play.manager.GameState);
+            Assert.Equal(1, play.manager.endCondition);
+            play.Step(29);
+            play.Step(1, Keys.Space);
+        }
+
+        [Fact]
+        public void WinningLevel19StartsLevel20()
+        {
+            using (Play play = new Play())
+            {
+                WinAndPressA(play, 19);
+                Assert.Equal("LevelStart", play.manager.GameState);
+                Assert.Equal(20, play.manager.level);
+            }
+        }
+
+        [Fact]
+        public void WinningLevel20StaysOnStatistics()
+        {
+            using (Play play = new Play())
+            {
+                WinAndPressA(play, 20);
+                Assert.Equal("Statistics", play.manager.GameState);
+                Assert.Equal(20, play.manager.level);
+            }
+        }
+
+        [Fact]
+        public void ANewRoundClearsTheMines()
+        {
+            using (Play play = new Play())
+            {
+                play.Join(1);
+                play.Begin(1, 1);
+                play.Get<List<Mine>>("myMineList").Add(new Mine());
+                play.Do(() => play.game.initializeLevel());
+                Assert.Empty(play.Get<List<Mine>>("myMineList"));
+            }
+        }
+    }
+}
