@@ -343,7 +343,7 @@ namespace MightyMower
             #region MenuVibe
             // Menu rumble ramps up 0.01 per frame to a peak set by vibeType: 0.3 for type 1 and
             // 0.8 for type 2. It then ramps back down and switches itself off.
-            if (manager.vibing == true && (manager.GameState == "Menu" || manager.GameState == "Options"))
+            if (manager.vibing == true && (manager.GameState == "Menu" || manager.GameState == "Options" || manager.GameState == "LevelStart"))
             {
                 if (manager.vibeDirection == 1)
                 {
