@@ -37,6 +37,8 @@ namespace Tests
                 game = new Game1();
                 game.IsFixedTimeStep = false;
             });
+            // Spawns and coins drawn the same way every run.
+            typeof(Game1).GetField("randomizer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(game, new Random(1));
         }
 
         /// <summary>Runs an action on the game thread and waits for it.</summary>
@@ -74,6 +76,13 @@ namespace Tests
             });
         }
 
+        /// <summary>One frame with the key held, one with it let go.</summary>
+        public void Press(Keys key)
+        {
+            Step(1, key);
+            Step(1);
+        }
+
         /// <summary>From the logo to Options, player 1 joining on pad One, player 2 on pad Two.</summary>
         public void Join(int players)
         {
@@ -83,13 +92,19 @@ namespace Tests
             Step(80);
         }
 
-        /// <summary>From Options, starts the chosen level and game type and runs the countdown.</summary>
-        public void Begin(int level, int gameType)
+        /// <summary>From Options, A on "mow" with this level and game type chosen.</summary>
+        public void Choose(int level, int gameType)
         {
             manager.level = level;
             manager.gameType = gameType;
             Step(1, Keys.Up);
             Step(1, Keys.Space);
+        }
+
+        /// <summary>Chooses, then runs the countdown into play.</summary>
+        public void Begin(int level, int gameType)
+        {
+            Choose(level, gameType);
             Step(252);
         }
 
@@ -112,6 +127,16 @@ namespace Tests
         public Manager manager
         {
             get { return Get<Manager>("manager"); }
+        }
+
+        public Player player1
+        {
+            get { return Get<Player>("player1"); }
+        }
+
+        public Player player2
+        {
+            get { return Get<Player>("player2"); }
         }
 
         public void Dispose()

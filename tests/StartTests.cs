@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -15,6 +16,18 @@ namespace Tests
                 Assert.Equal("Logo", play.manager.GameState);
                 play.Step();
                 Assert.Equal("Menu", play.manager.GameState);
+            }
+        }
+
+        [Fact]
+        public void BloomIsAddedWithPreset3()
+        {
+            using (Play play = new Play())
+            {
+                play.Step();
+                MightyMower.BloomComponent bloom = play.game.Components.OfType<MightyMower.BloomComponent>().Single();
+                Assert.Same(MightyMower.BloomSettings.PresetSettings[3], bloom.Settings);
+                Assert.True(bloom.Visible);
             }
         }
     }
