@@ -44,6 +44,35 @@ namespace Tests
         }
 
         [Fact]
+        public void ALossReplaysTheLevelAndBReturnsToTheMenu()
+        {
+            using (Play play = new Play())
+            {
+                play.Join(1);
+                play.Begin(2, 1);
+                play.Step(29);
+                play.Step(1, Keys.Enter);
+                play.Step(30);
+                play.Step(1, Keys.Escape);
+                play.Step(29);
+                play.Step(1, Keys.Space);
+                Assert.Equal("LevelStart", play.manager.GameState);
+                Assert.Equal(2, play.manager.level);
+
+                play.Step(252);
+                play.Step(30);
+                play.Step(1, Keys.Enter);
+                play.Step(30);
+                play.Step(1, Keys.Escape);
+                play.Step(29);
+                play.Step(1, Keys.RightShift);
+                Assert.Equal("Menu", play.manager.GameState);
+                play.Step(80);
+                Assert.Equal("Options", play.manager.GameState);
+            }
+        }
+
+        [Fact]
         public void ANewRoundClearsTheMines()
         {
             using (Play play = new Play())
