@@ -7,15 +7,6 @@ namespace Tests
 {
     public class CoinTests
     {
-        static Play Level1()
-        {
-            Play play = new Play();
-            play.Join(1);
-            play.Begin(1, 1);
-            play.manager.zombies = int.MaxValue;
-            return play;
-        }
-
         static Coin AddCoin(Play play, Vector2 position, int type)
         {
             Coin coin = new Coin();
@@ -29,7 +20,7 @@ namespace Tests
         [Fact]
         public void CoinsFadeInAndOut()
         {
-            using (Play play = Level1())
+            using (Play play = Play.Playing(1, 1, 1))
             {
                 Coin coin = AddCoin(play, new Vector2(1100, 150), 1);
                 play.Step(10);
@@ -45,7 +36,7 @@ namespace Tests
         [Fact]
         public void FiveSilverCoinsGiveSpikesUntilTheThreshold()
         {
-            using (Play play = Level1())
+            using (Play play = Play.Playing(1, 1, 1))
             {
                 play.player1.silverCoin = 4;
                 AddCoin(play, play.player1.position, 1);
@@ -67,7 +58,7 @@ namespace Tests
         [Fact]
         public void TwoGoldCoinsDropAMineThatTakesZombiesWithin100Px()
         {
-            using (Play play = Level1())
+            using (Play play = Play.Playing(1, 1, 1))
             {
                 play.player1.goldCoin = 1;
                 AddCoin(play, play.player1.position, 2);

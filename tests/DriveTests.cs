@@ -33,10 +33,8 @@ namespace Tests
         [Fact]
         public void BrakingReversesTurningNeedsForwardAndTheMowerStaysOnScreen()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 1, 1))
             {
-                play.Join(1);
-                play.Begin(1, 1);
                 play.Step(80, Keys.RightShift, Keys.Left);
                 Assert.InRange(play.player1.speed, -1.05f, -0.95f);
                 Assert.Equal(0f, play.player1.rotation);

@@ -65,10 +65,8 @@ namespace Tests
         [Fact]
         public void CuttingMoreThanFiveFlowersEndsTheRound()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 2, 1))
             {
-                play.Join(1);
-                play.Begin(2, 1);
                 List<Flower> flowers = play.Get<List<Flower>>("myFlowerList");
                 for (int i = 0; i < 5; i++)
                 {
@@ -86,10 +84,8 @@ namespace Tests
         [Fact]
         public void ARockThrowsTheMowerBack()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 1, 1))
             {
-                play.Join(1);
-                play.Begin(1, 1);
                 Rock rock = new Rock();
                 rock.position = play.player1.position + new Vector2(40, 0);
                 play.Get<List<Rock>>("myRockList").Add(rock);

@@ -9,10 +9,8 @@ namespace Tests
         [Fact]
         public void StartPausesAndResumesAndBackQuitsAsALoss()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 1, 1))
             {
-                play.Join(1);
-                play.Begin(1, 1);
                 play.Step(30);
                 play.Press(Keys.Enter);
                 Assert.True(play.manager.gamePaused);

@@ -101,11 +101,18 @@ namespace Tests
             Step(1, Keys.Space);
         }
 
-        /// <summary>Chooses, then runs the countdown into play.</summary>
-        public void Begin(int level, int gameType)
+        /// <summary>
+        /// A game joined, with the level chosen and the countdown run into play; no zombies spawn
+        /// unless a test asks.
+        /// </summary>
+        public static Play Playing(int players, int level, int gameType)
         {
-            Choose(level, gameType);
-            Step(252);
+            Play play = new Play();
+            play.Join(players);
+            play.Choose(level, gameType);
+            play.Step(252);
+            play.manager.zombies = int.MaxValue;
+            return play;
         }
 
         /// <summary>A private field of Game1.</summary>

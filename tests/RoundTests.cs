@@ -10,10 +10,8 @@ namespace Tests
         [Fact]
         public void TimeOutIsGameOverThenStatisticsAsALoss()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 1, 1))
             {
-                play.Join(1);
-                play.Begin(1, 1);
                 play.manager.secondsRemaining = 0;
                 play.manager.splitsRemaining = 2;
                 play.Step();
@@ -29,11 +27,8 @@ namespace Tests
         [Fact]
         public void CooperativeIsLostOnlyWhenBothMowersAreDead()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(2, 1, 2))
             {
-                play.Join(2);
-                play.Begin(1, 2);
-                play.manager.zombies = int.MaxValue;
                 play.player1.health = -1;
                 play.Step(2);
                 Assert.False(play.player1.isAlive);
@@ -49,11 +44,8 @@ namespace Tests
             Guide.IsTrialMode = false;
             try
             {
-                using (Play play = new Play())
+                using (Play play = Play.Playing(2, 1, 3))
                 {
-                    play.Join(2);
-                    play.Begin(1, 3);
-                    play.manager.zombies = int.MaxValue;
                     round(play);
                 }
             }

@@ -8,10 +8,9 @@ namespace Tests
     public class StatisticsTests
     {
         /// <summary>Plays level 1 and wins it as the given level; A on the statistics screen.</summary>
-        static void WinAndPressA(Play play, int level)
+        static Play WinAndPressA(int level)
         {
-            play.Join(1);
-            play.Begin(1, 1);
+            Play play = Play.Playing(1, 1, 1);
             play.manager.level = level;
             play.manager.levelGrass = play.manager.levelFlowers;
             play.Step();
@@ -19,14 +18,25 @@ namespace Tests
             Assert.Equal(1, play.manager.endCondition);
             play.Step(29);
             play.Step(1, Keys.Space);
+            return play;
+        }
+
+        /// <summary>Pauses and quits with Back, a loss.</summary>
+        static void Quit(Play play)
+        {
+            play.Step(30);
+            play.Step(1, Keys.Enter);
+            play.Step(30);
+            play.Step(1, Keys.Escape);
+            Assert.Equal("Statistics", play.manager.GameState);
+            play.Step(29);
         }
 
         [Fact]
         public void WinningLevel19StartsLevel20()
         {
-            using (Play play = new Play())
+            using (Play play = WinAndPressA(19))
             {
-                WinAndPressA(play, 19);
                 Assert.Equal("LevelStart", play.manager.GameState);
                 Assert.Equal(20, play.manager.level);
             }
@@ -35,9 +45,8 @@ namespace Tests
         [Fact]
         public void WinningLevel20StaysOnStatistics()
         {
-            using (Play play = new Play())
+            using (Play play = WinAndPressA(20))
             {
-                WinAndPressA(play, 20);
                 Assert.Equal("Statistics", play.manager.GameState);
                 Assert.Equal(20, play.manager.level);
             }
@@ -46,25 +55,15 @@ namespace Tests
         [Fact]
         public void ALossReplaysTheLevelAndBReturnsToTheMenu()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 2, 1))
             {
-                play.Join(1);
-                play.Begin(2, 1);
-                play.Step(29);
-                play.Step(1, Keys.Enter);
-                play.Step(30);
-                play.Step(1, Keys.Escape);
-                play.Step(29);
+                Quit(play);
                 play.Step(1, Keys.Space);
                 Assert.Equal("LevelStart", play.manager.GameState);
                 Assert.Equal(2, play.manager.level);
 
                 play.Step(252);
-                play.Step(30);
-                play.Step(1, Keys.Enter);
-                play.Step(30);
-                play.Step(1, Keys.Escape);
-                play.Step(29);
+                Quit(play);
                 play.Step(1, Keys.RightShift);
                 Assert.Equal("Menu", play.manager.GameState);
                 play.Step(80);
@@ -75,10 +74,8 @@ namespace Tests
         [Fact]
         public void ANewRoundClearsTheMines()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(1, 1, 1))
             {
-                play.Join(1);
-                play.Begin(1, 1);
                 play.Get<List<Mine>>("myMineList").Add(new Mine());
                 play.Do(() => play.game.initializeLevel());
                 Assert.Empty(play.Get<List<Mine>>("myMineList"));

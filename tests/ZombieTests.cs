@@ -16,19 +16,10 @@ namespace Tests
             return zombie;
         }
 
-        static Play Level1()
-        {
-            Play play = new Play();
-            play.Join(1);
-            play.Begin(1, 1);
-            play.manager.zombies = int.MaxValue;
-            return play;
-        }
-
         [Fact]
         public void ZombiesSpawnOffScreenAtTheLevelsRate()
         {
-            using (Play play = Level1())
+            using (Play play = Play.Playing(1, 1, 1))
             {
                 play.manager.zombies = 11;
                 play.Step(60);
@@ -41,11 +32,8 @@ namespace Tests
         [Fact]
         public void ZombiesChaseTheNearerMowerAndWanderWhenCrowded()
         {
-            using (Play play = new Play())
+            using (Play play = Play.Playing(2, 1, 2))
             {
-                play.Join(2);
-                play.Begin(1, 2);
-                play.manager.zombies = int.MaxValue;
                 Zombie chaser = AddZombie(play, new Vector2(700, 360));
                 chaser.rotation = MathHelper.PiOver2;
                 Zombie crowded = AddZombie(play, new Vector2(700, 650));
@@ -60,7 +48,7 @@ namespace Tests
         [Fact]
         public void AFastMowerKillsAZombieIsCreditedAndRumbles()
         {
-            using (Play play = Level1())
+            using (Play play = Play.Playing(1, 1, 1))
             {
                 Zombie zombie = AddZombie(play, play.player1.position);
                 play.player1.speed = 2;
@@ -79,7 +67,7 @@ namespace Tests
         [Fact]
         public void ASlowMowerLosesHealthAndDiesBelowZero()
         {
-            using (Play play = Level1())
+            using (Play play = Play.Playing(1, 1, 1))
             {
                 Zombie zombie = AddZombie(play, play.player1.position);
                 play.Step();
