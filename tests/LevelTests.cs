@@ -68,7 +68,12 @@ namespace Tests
             using (Play play = Play.Playing(1, 2, 1))
             {
                 List<Flower> flowers = play.Get<List<Flower>>("myFlowerList");
-                for (int i = 0; i < 5; i++)
+                play.player1.position = flowers[0].position - new Vector2(25, 0);
+                play.Step();
+                Assert.Equal(0, play.player1.flowersMowed);
+                play.player1.position = flowers[0].position - new Vector2(15, 0);
+                play.Step();
+                for (int i = 1; i < 5; i++)
                 {
                     play.player1.position = flowers[0].position;
                     play.Step();

@@ -17,7 +17,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ZombiesSpawnOffScreenAtTheLevelsRate()
+        public void ZombiesSpawnOffScreenAtTheLevelsRateAndTurnToTheMower()
         {
             using (Play play = Play.Playing(1, 1, 1))
             {
@@ -26,6 +26,7 @@ namespace Tests
                 List<Zombie> zombies = play.Get<List<Zombie>>("myZombieList");
                 Assert.NotEmpty(zombies);
                 Assert.All(zombies, z => Assert.False(new Rectangle(0, 0, 1280, 720).Contains(z.position)));
+                Assert.All(zombies, z => Assert.NotEqual(0f, z.rotation));
             }
         }
 
