@@ -1838,7 +1838,7 @@ namespace MightyMower
             {
                 // Zombies already mowed are drawn before the mowers so they appear under them.
                 // Live zombies are drawn after, on top.
-                spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
+                spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 spriteBatch.Draw(TEXgrassBase, new Rectangle(0, 0, screenWidth, screenHeight), Color.White);
 
                 foreach (Grass grass in myGrassList)
