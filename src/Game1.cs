@@ -2511,6 +2511,7 @@ namespace MightyMower
 
             for (int i = 0; i < manager.rocks; i++)
             {
+                manager.levelRocks += 1;
                 rock = new Rock();
                 rock.position.X = randomizer.Next(0, screenWidth);
                 rock.position.Y = randomizer.Next(0, screenHeight);

@@ -26,6 +26,16 @@ namespace Tests
         }
 
         [Fact]
+        public void GrassLeftLeavesOutTheTilesUnderFlowersAndRocks()
+        {
+            using (Play play = Play.Playing(1, 2, 1))
+            {
+                play.Step();
+                Assert.Equal(play.Get<List<Grass>>("myGrassList").Count - 16 - 10, play.manager.grassRemaining);
+            }
+        }
+
+        [Fact]
         public void CooperativeHalvesTheTimeAndPlacesBothMowers()
         {
             using (Play play = new Play())
