@@ -2887,7 +2887,7 @@ namespace MightyMower
 
                 if (zombie.AI == 2)
                 {
-                    Vector2 dir = zombie.position - zombie.target;
+                    Vector2 dir = zombie.target - zombie.position;
                     float angle = (float)Math.Atan2(dir.Y, dir.X);
                     float diff = MathHelper.WrapAngle(angle - zombie.rotation) * 0.01f;
                     zombie.rotation += diff;
