@@ -2615,11 +2615,12 @@ namespace MightyMower
             // delete list is used for every object type.
             foreach (Grass grass in myGrassDeleteList)
             {
-                // levelGrass drops once per entry here, and grassRemaining is derived from it each
-                // frame. If both mowers reach the same tile in one frame, the tile is queued
-                // twice.
-                manager.levelGrass -= 1;
-                myGrassList.Remove(grass);
+                // levelGrass drops once per tile removed here, and grassRemaining is derived from it
+                // each frame. A tile both mowers reach in one frame is queued twice but counts once.
+                if (myGrassList.Remove(grass))
+                {
+                    manager.levelGrass -= 1;
+                }
             }
 
             myGrassDeleteList.Clear();
