@@ -1261,12 +1261,12 @@ namespace MightyMower
                     manager.p2VibeD -= 1;
                     GamePad.SetVibration(controllingPlayer2, manager.p2Vibe, manager.p2Vibe);
                 }
-                else GamePad.SetVibration(controllingPlayer2, 0f, 0f);
+                else if (controllingPlayer2 != controllingPlayer1) GamePad.SetVibration(controllingPlayer2, 0f, 0f);
 
                 // Placed after the rumble block so a dead player's pad is silenced even while a
                 // countdown is still running.
                 if (player1.isAlive == false) GamePad.SetVibration(controllingPlayer1, 0f, 0f);
-                if (player2.isAlive == false) GamePad.SetVibration(controllingPlayer2, 0f, 0f);
+                if (player2.isAlive == false && controllingPlayer2 != controllingPlayer1) GamePad.SetVibration(controllingPlayer2, 0f, 0f);
 
                 // padTimer must reach padThreshold before Start is read again. Pause is checked on
                 // the held state rather than on a fresh press, so this delay keeps one press from
