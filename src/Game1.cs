@@ -1012,6 +1012,8 @@ namespace MightyMower
                 // it.
                 if (Guide.IsVisible == true)
                 {
+                    FXplayer1Engine.Stop();
+                    if (manager.gameType == 2 || manager.gameType == 3) FXplayer2Engine.Stop();
                     manager.gamePaused = true;
                 }
 
